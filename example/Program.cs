@@ -4,7 +4,8 @@ namespace SageFrame.SlickMesh.Example
 {
     /// <summary>
     /// Does the host's part: saves, changes, lists, reads and deletes slider items of one module
-    /// instance through the controller, and prints what comes back.
+    /// instance through the controller, then adds, reads and updates its settings, and prints what
+    /// comes back.
     /// </summary>
     public static class Program
     {
@@ -31,6 +32,25 @@ namespace SageFrame.SlickMesh.Example
             controller.Delete(first.SlickMeshID);
             Console.WriteLine("Deleted " + first.SlickMeshID + "; left: " + controller.Get(userModuleID, 1, "en-US").Count
                 + "; by ID now " + (controller.GetByID(first.SlickMeshID) == null ? "null" : "found"));
+
+            controller.AddSetting(new SlickMeshSettingInfo { Title = "Home slider", SlideToShow = 3, SlideToScroll = 1,
+                Autoplay = true, AutoplaySpeed = 3000, Arrow = true, PagerDots = true, SpeedOfSlide = 500,
+                UserModuleID = userModuleID, PortalID = 1, CultureCode = "en-US" });
+            SlickMeshSettingInfo setting = controller.GetSetting(userModuleID, 1);
+            PrintSetting("Settings added:", setting);
+            setting.SlideToShow = 1;
+            setting.Autoplay = false;
+            setting.CenterMode = true;
+            controller.UpdateSetting(setting);
+            PrintSetting("Settings updated:", controller.GetSetting(userModuleID, 1));
+        }
+
+        private static void PrintSetting(string heading, SlickMeshSettingInfo setting)
+        {
+            Console.WriteLine(heading + " #" + setting.SettingID + " " + setting.Title + ", show " + setting.SlideToShow
+                + ", scroll " + setting.SlideToScroll + ", autoplay " + setting.Autoplay + " every " + setting.AutoplaySpeed
+                + " ms, arrows " + setting.Arrow + ", loop " + setting.InfiniteLoop + ", speed " + setting.SpeedOfSlide
+                + ", centre " + setting.CenterMode + ", dots " + setting.PagerDots);
         }
     }
 }

@@ -18,6 +18,23 @@ CREATE TABLE IF NOT EXISTS SlickMesh (
     CultureCode VARCHAR(10)
 );
 
+CREATE TABLE IF NOT EXISTS SlickMeshSetting (
+    SettingID INT AUTO_INCREMENT PRIMARY KEY,
+    Title VARCHAR(256),
+    SlideToShow INT,
+    SlideToScroll INT,
+    Autoplay BOOLEAN,
+    AutoplaySpeed INT,
+    Arrow BOOLEAN,
+    InfiniteLoop BOOLEAN,
+    SpeedOfSlide INT,
+    CenterMode BOOLEAN,
+    PagerDots BOOLEAN,
+    UserModuleID INT,
+    PortalID INT,
+    CultureCode VARCHAR(10)
+);
+
 DELIMITER //
 
 CREATE OR REPLACE PROCEDURE usp_SlickMeshAddUpdate(SlickMeshID INT, Title VARCHAR(256), SubTitle VARCHAR(256),
@@ -52,6 +69,31 @@ END //
 CREATE OR REPLACE PROCEDURE usp_SlickMeshGetByID(SlickMeshID INT)
 BEGIN
     SELECT * FROM SlickMesh s WHERE s.SlickMeshID = SlickMeshID;
+END //
+
+CREATE OR REPLACE PROCEDURE usp_SlickMeshSettingAdd(Title VARCHAR(256), SlideToShow INT, SlideToScroll INT,
+    Autoplay BOOLEAN, AutoplaySpeed INT, Arrow BOOLEAN, InfiniteLoop BOOLEAN, SpeedOfSlide INT, CenterMode BOOLEAN,
+    PagerDots BOOLEAN, UserModuleID INT, PortalID INT, CultureCode VARCHAR(10))
+BEGIN
+    INSERT INTO SlickMeshSetting (Title, SlideToShow, SlideToScroll, Autoplay, AutoplaySpeed, Arrow, InfiniteLoop,
+        SpeedOfSlide, CenterMode, PagerDots, UserModuleID, PortalID, CultureCode)
+    VALUES (Title, SlideToShow, SlideToScroll, Autoplay, AutoplaySpeed, Arrow, InfiniteLoop,
+        SpeedOfSlide, CenterMode, PagerDots, UserModuleID, PortalID, CultureCode);
+END //
+
+CREATE OR REPLACE PROCEDURE usp_SlickMeshSettingUpdate(SettingID INT, Title VARCHAR(256), SlideToShow INT,
+    SlideToScroll INT, Autoplay BOOLEAN, AutoplaySpeed INT, Arrow BOOLEAN, InfiniteLoop BOOLEAN, SpeedOfSlide INT,
+    CenterMode BOOLEAN, PagerDots BOOLEAN)
+BEGIN
+    UPDATE SlickMeshSetting s SET s.Title = Title, s.SlideToShow = SlideToShow, s.SlideToScroll = SlideToScroll,
+        s.Autoplay = Autoplay, s.AutoplaySpeed = AutoplaySpeed, s.Arrow = Arrow, s.InfiniteLoop = InfiniteLoop,
+        s.SpeedOfSlide = SpeedOfSlide, s.CenterMode = CenterMode, s.PagerDots = PagerDots
+    WHERE s.SettingID = SettingID;
+END //
+
+CREATE OR REPLACE PROCEDURE usp_SlickMeshSettingGet(UserModuleID INT, PortalID INT)
+BEGIN
+    SELECT * FROM SlickMeshSetting s WHERE s.UserModuleID = UserModuleID AND s.PortalID = PortalID;
 END //
 
 DELIMITER ;

@@ -31,11 +31,12 @@ namespace SageFrame.SlickMesh.Tests
         public void AddUpdate_WithStoredID_UpdatesThatRowOnly()
         {
             SlickMeshInfo item = Save("before");
+            int untouched = Save("untouched").SlickMeshID;
             item.Title = "after";
             item.IsActive = false;
             controller.AddUpdate(item);
-            SlickMeshInfo stored = Assert.Single(controller.Get(module, 1, "en-US"));
-            Assert.Equal((item.SlickMeshID, "after", false), (stored.SlickMeshID, stored.Title, stored.IsActive));
+            Assert.Equal(new[] { (item.SlickMeshID, "after", false), (untouched, "untouched", true) },
+                controller.Get(module, 1, "en-US").Select(i => (i.SlickMeshID, i.Title, i.IsActive)));
         }
 
         [Fact]
@@ -72,6 +73,55 @@ namespace SageFrame.SlickMesh.Tests
         public void GetByID_OfUnknownID_GivesNull()
         {
             Assert.Null(controller.GetByID(-1));
+        }
+
+        private SlickMeshSettingInfo AddSetting(int? userModule = null)
+        {
+            SlickMeshSettingInfo setting = new SlickMeshSettingInfo { Title = "slider", SlideToShow = 3, SlideToScroll = 1,
+                Autoplay = true, AutoplaySpeed = 2000, Arrow = true, InfiniteLoop = false, SpeedOfSlide = 300,
+                CenterMode = false, PagerDots = true, UserModuleID = userModule ?? module, PortalID = 1, CultureCode = "en-US" };
+            controller.AddSetting(setting);
+            return setting;
+        }
+
+        [Fact]
+        public void AddSetting_StoresEveryFieldThatGetSettingReturns()
+        {
+            SlickMeshSettingInfo added = AddSetting();
+            SlickMeshSettingInfo read = controller.GetSetting(module, 1);
+            Assert.True(read.SettingID > 0);
+            added.SettingID = read.SettingID;
+            foreach (var property in typeof(SlickMeshSettingInfo).GetProperties())
+            {
+                Assert.Equal(property.GetValue(added), property.GetValue(read));
+            }
+        }
+
+        [Fact]
+        public void UpdateSetting_ChangesDisplayValues_KeepsModulePortalAndCulture()
+        {
+            AddSetting();
+            AddSetting(module - 1);
+            SlickMeshSettingInfo setting = controller.GetSetting(module, 1);
+            setting.Title = "changed";
+            setting.SlideToShow = 5;
+            setting.Autoplay = false;
+            setting.InfiniteLoop = true;
+            setting.SpeedOfSlide = 900;
+            setting.UserModuleID = module - 1;
+            setting.PortalID = 2;
+            setting.CultureCode = "ne-NP";
+            controller.UpdateSetting(setting);
+            SlickMeshSettingInfo read = controller.GetSetting(module, 1);
+            Assert.Equal((setting.SettingID, "changed", 5, false, true, 900, "en-US"),
+                (read.SettingID, read.Title, read.SlideToShow, read.Autoplay, read.InfiniteLoop, read.SpeedOfSlide, read.CultureCode));
+            Assert.Equal("slider", controller.GetSetting(module - 1, 1).Title);
+        }
+
+        [Fact]
+        public void GetSetting_ForModuleWithoutSettings_GivesNull()
+        {
+            Assert.Null(controller.GetSetting(module, 1));
         }
     }
 }
