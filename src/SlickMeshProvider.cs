@@ -14,9 +14,7 @@ namespace SageFrame.SlickMesh
         internal void AddUpdate(SlickMeshInfo obj)
         {
             List<KeyValuePair<string, object>> paramCollection = new List<KeyValuePair<string, object>>();
-            // The parameter name's odd casing is sent as written; SQL Server matches parameter
-            // names case-insensitively by default.
-            paramCollection.Add(new KeyValuePair<string, object>("@SlickMEshID", obj.SlickMeshID));
+            paramCollection.Add(new KeyValuePair<string, object>("@SlickMeshID", obj.SlickMeshID));
             paramCollection.Add(new KeyValuePair<string, object>("@Title", obj.Title));
             paramCollection.Add(new KeyValuePair<string, object>("@SubTitle", obj.SubTitle));
             paramCollection.Add(new KeyValuePair<string, object>("@Summary", obj.Summary));
